@@ -1,0 +1,24 @@
+using UnityEngine;
+using System.Collections;
+
+public class Text4sec : MonoBehaviour 
+{
+	public GameObject doublejumptext;
+	void Start () 
+	{
+		float t = PlayerPrefs.GetInt ("Gems");
+		// With 5 gems or fewer the hint stays up 4 seconds; with more it hides at once.
+		if (t <= 5f)
+		StartCoroutine ( _doublejump());
+		else
+		{
+			doublejumptext.SetActive(false);
+		}
+
+	}
+	IEnumerator _doublejump()
+	{
+		yield return new WaitForSeconds (4f);
+		doublejumptext.SetActive (false);
+	}
+}
