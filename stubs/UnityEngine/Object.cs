@@ -86,7 +86,6 @@ namespace UnityEngine
 				Engine.current.objects.Add(this);
 		}
 
-		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && !dead && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		internal bool dead { get { return destroyed || transform.parent != null && transform.parent.gameObject.dead; } }
 		internal override bool alive { get { return !dead; } }
