@@ -8,6 +8,8 @@ public class BoxFadeOut : MonoBehaviour
 
 	public SpriteRenderer FadeOut;
 
+	bool fading;
+
 	// Use this for initialization
 	void Start () {
 	
@@ -21,9 +23,9 @@ public class BoxFadeOut : MonoBehaviour
 	}
 
 	void OnCollisionEnter2D(Collision2D coll) {
-		// Every new contact with "John" starts another coroutine, so repeated touches run
-		// overlapping fades until the first one destroys the box.
-		if (coll.collider.tag == "John") {
+		// Only the first contact with "John" starts the fade.
+		if (coll.collider.tag == "John" && !fading) {
+			fading = true;
 			StartCoroutine (FadeOutAgain ());
 
 		}

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 public class EnemysTouchBullet : MonoBehaviour
 {
@@ -6,9 +7,9 @@ public class EnemysTouchBullet : MonoBehaviour
 	public GameObject BloodPrefab;
 	
 	/// <summary>
-	/// Static, so the hit count is shared by all bullets and enemies and survives scene reloads.
+	/// Hits taken by each enemy, shared by all bullets.
 	/// </summary>
-	public static float EnemynewLife;
+	public static Dictionary<GameObject, float> EnemynewLife = new Dictionary<GameObject, float>();
 	
 	
 	void Start ()
@@ -34,14 +35,16 @@ public class EnemysTouchBullet : MonoBehaviour
 		if (other.gameObject.tag == "Enemy") {
 			
 			
-			EnemynewLife++;			
+			float life;
+			EnemynewLife.TryGetValue (other.gameObject, out life);
+			EnemynewLife [other.gameObject] = ++life;
 			
 			
-			// Every fourth hit, counted across all enemies, kills whichever enemy was hit, not
-			// necessarily one hit four times.
-			if 	(EnemynewLife %4==0)  
+			// Every fourth hit on the same enemy kills it.
+			if 	(life %4==0)  
 				{				
 				
+				EnemynewLife.Remove (other.gameObject);
 				Destroy (other.gameObject);		
 				Destroy (this.gameObject);	
 				
@@ -52,7 +55,7 @@ public class EnemysTouchBullet : MonoBehaviour
 			}
 
 
-			print(EnemynewLife);
+			print(life);
 			
 		}
 

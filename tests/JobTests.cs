@@ -16,7 +16,6 @@ public class JobTests
 	{
 		Console.SetOut(output);
 		MusicDontDestroy.onceplay = 0;
-		EnemysTouchBullet.EnemynewLife = 0;
 		Host.Start();
 	}
 
@@ -265,15 +264,16 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Every_fourth_enemy_hit_kills_and_a_box_stops_bullets()
+	public void Every_fourth_hit_on_one_enemy_kills_it_and_a_box_stops_bullets()
 	{
 		Load("Level1");
 		Do("click Gun BulletStart", "wait 0.15", "click Gun BulletStop");
-		Do("touch Bullet(Clone) Orc", "touch Bullet(Clone) Orc", "touch Bullet(Clone) Shooter");
+		Do("touch Bullet(Clone) Orc", "touch Bullet(Clone) Orc", "touch Bullet(Clone) Orc", "touch Bullet(Clone) Shooter");
 		Assert.NotNull(Find("Shooter"));
-		Do("touch Bullet(Clone) Shooter");
-		Assert.Null(Find("Shooter"));
 		Assert.NotNull(Find("Orc"));
+		Do("touch Bullet(Clone) Orc");
+		Assert.Null(Find("Orc"));
+		Assert.NotNull(Find("Shooter"));
 		Assert.Equal(0, Count("Bullet(Clone)"));
 		Assert.Equal(1, Count("Blood(Clone)"));
 		Do("wait 0.25");
@@ -282,6 +282,9 @@ public class JobTests
 		Assert.Equal(1, Count("Bullet(Clone)"));
 		Do("touch Bullet(Clone) Box");
 		Assert.Equal(0, Count("Bullet(Clone)"));
+		Do("click Gun BulletStart", "wait 0.1", "click Gun BulletStop", "touch Bullet(Clone) Shooter", "touch Bullet(Clone) Shooter");
+		Do("click Home Reload", "wait 0.05", "click Gun BulletStart", "wait 0.1", "click Gun BulletStop", "touch Bullet(Clone) Shooter");
+		Assert.NotNull(Find("Shooter"));
 	}
 
 	[Fact]
