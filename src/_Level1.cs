@@ -30,13 +30,13 @@ public class _Level1 : MonoBehaviour
 		{
 			// A missing "Gems" key reads as 0, so a player with no saved balance always gets the
 			// panel.
-			int z = PlayerPrefs.GetInt ("Gems");
+			int gems = PlayerPrefs.GetInt ("Gems");
 			// Using >= lets an exact balance pass and leave 0, so the balance never goes negative
 			// here. For example, 10 gems at Level2 leaves 10 - 6 = 4.
-			if (z >= 3)
+			if (gems >= 3)
 			{
-				z -= 3;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 3;
+				PlayerPrefs.SetInt ("Gems", gems);
 				// Each FinishLevelN key stores N itself, not a flag: FinishLevel1 holds 1 and
 				// FinishLevel7 holds 7.
 				PlayerPrefs.SetInt ("FinishLevel1", 1);
@@ -60,12 +60,12 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level2")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
+			int gems = PlayerPrefs.GetInt ("Gems");
 			// Level2 doubles Level1's cost: 6 gems leaves 0, and 5 opens the panel.
-			if (z >= 6)
+			if (gems >= 6)
 			{
-				z -= 6;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 6;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel2", 2);
 				Application.LoadLevel("Level3");
 				PlayerPrefs.Save ();
@@ -83,11 +83,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level3")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 12)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 12)
 			{
-				z -= 12;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 12;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel3", 3);
 				Application.LoadLevel("Level4");
 				PlayerPrefs.Save ();
@@ -105,11 +105,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level4")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 18)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 18)
 			{
-				z -= 18;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 18;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel4", 4);
 				Application.LoadLevel("Level5");
 				PlayerPrefs.Save ();
@@ -126,11 +126,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level5")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 24)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 24)
 			{
-				z -= 24;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 24;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel5", 5);
 				Application.LoadLevel("Level6");
 				PlayerPrefs.Save ();
@@ -148,12 +148,12 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level6")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
+			int gems = PlayerPrefs.GetInt ("Gems");
 			// From here each level adds 2 to the cost: 28, 30, 32 and so on up to 56.
-			if (z >= 28)
+			if (gems >= 28)
 			{
-				z -= 28;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 28;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel6", 6);
 				Application.LoadLevel("Level7");
 				PlayerPrefs.Save ();
@@ -171,11 +171,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level7")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 30)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 30)
 			{
-				z -= 30;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 30;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel7", 7);
 				Application.LoadLevel("Level8");
 				PlayerPrefs.Save ();
@@ -193,11 +193,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level8")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 32)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 32)
 			{
-				z -= 32;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 32;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel8", 8);
 				Application.LoadLevel("Level9");
 				PlayerPrefs.Save ();
@@ -215,11 +215,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level9")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 34)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 34)
 			{
-				z -= 34;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 34;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel9", 9);
 				Application.LoadLevel("Level10");
 				PlayerPrefs.Save ();
@@ -236,11 +236,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level10")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 36)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 36)
 			{
-				z -= 36;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 36;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel10", 10);
 				Application.LoadLevel("Level11");
 				PlayerPrefs.Save ();
@@ -258,11 +258,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level11")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 38)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 38)
 			{
-				z -= 38;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 38;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel11", 11);
 				Application.LoadLevel("Level12");
 				PlayerPrefs.Save ();
@@ -280,11 +280,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level12")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 40)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 40)
 			{
-				z -= 40;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 40;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel12", 12);
 				Application.LoadLevel("Level13");
 				PlayerPrefs.Save ();
@@ -301,11 +301,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level13")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 42)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 42)
 			{
-				z -= 42;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 42;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel13", 13);
 				Application.LoadLevel("Level14");
 				PlayerPrefs.Save ();
@@ -323,11 +323,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level14")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 44)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 44)
 			{
-				z -= 44;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 44;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel14", 14);
 				Application.LoadLevel("Level15");
 				PlayerPrefs.Save ();
@@ -345,11 +345,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level15")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 46)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 46)
 			{
-				z -= 46;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 46;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel15", 15);
 				Application.LoadLevel("Level16");
 				PlayerPrefs.Save ();
@@ -366,11 +366,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level16")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 48)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 48)
 			{
-				z -= 48;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 48;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel16", 16);
 				Application.LoadLevel("Level17");
 				PlayerPrefs.Save ();
@@ -387,11 +387,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level17")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 50)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 50)
 			{
-				z -= 50;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 50;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel17", 17);
 				Application.LoadLevel("Level18");
 				PlayerPrefs.Save ();
@@ -408,11 +408,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level18")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 52)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 52)
 			{
-				z -= 52;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 52;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel18", 18);
 				Application.LoadLevel("Level19");
 				PlayerPrefs.Save ();
@@ -429,11 +429,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level19")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 54)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 54)
 			{
-				z -= 54;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 54;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel19", 19);
 				Application.LoadLevel("Level20");
 				PlayerPrefs.Save ();
@@ -450,11 +450,11 @@ public class _Level1 : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level20")
 		{
-			int z = PlayerPrefs.GetInt ("Gems");
-			if (z >= 56)
+			int gems = PlayerPrefs.GetInt ("Gems");
+			if (gems >= 56)
 			{
-				z -= 56;
-				PlayerPrefs.SetInt ("Gems", z);
+				gems -= 56;
+				PlayerPrefs.SetInt ("Gems", gems);
 				PlayerPrefs.SetInt ("FinishLevel20", 20);
 				// The last level returns to "LevelSystem" instead of loading a Level21 scene.
 				Application.LoadLevel("LevelSystem");
