@@ -65,7 +65,7 @@ public class BulletPlace : MonoBehaviour
 			clone.velocity = transform.TransformDirection (new Vector2 (20, 0));
 
 
-			_audioSourceforall.clip = (AudioClip)shootSound;
+			_audioSourceforall.clip = shootSound;
 
 			_audioSourceforall.Play ();
 

@@ -113,7 +113,7 @@ public class JohnMovements : MonoBehaviour
 		{
 			John.velocity = new Vector2(-6.0f,John.velocity.y);
 			JohnAnim.Play("WalkingAnimations");
-			transform.eulerAngles = new Vector2 (0,180);;
+			transform.eulerAngles = new Vector2 (0,180);
 		}
 	}
 

@@ -31,7 +31,7 @@ public class MainCameraScale : MonoBehaviour
 	{
 		// Y scale is multiplied by width over height, so a 1920x1080 screen gives 0.1 * 1.78 ≈
 		// 0.178 with the default scaleOnRatio1.
-		widthHeightRatio = (float) Screen.width / (float)Screen.height;
+		widthHeightRatio = (float) Screen.width / Screen.height;
 
 		myTrans.localScale = new Vector3 (scaleOnRatio1.x, widthHeightRatio * scaleOnRatio1.y, 1);
 	

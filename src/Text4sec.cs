@@ -6,9 +6,8 @@ public class Text4sec : MonoBehaviour
 	public GameObject doublejumptext;
 	void Start () 
 	{
-		float t = PlayerPrefs.GetInt ("Gems");
 		// With 5 gems or fewer the hint stays up 4 seconds; with more it hides at once.
-		if (t <= 5f)
+		if (PlayerPrefs.GetInt ("Gems") <= 5)
 		StartCoroutine ( _doublejump());
 		else
 		{
